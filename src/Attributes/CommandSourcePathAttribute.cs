@@ -55,7 +55,7 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Attributes
             // path is always assigned here.
             this.commandSourcePropertyPath = commandSourcePropertyPath;
             // An empty position path makes position lookups find no property, and the
-            // position-based fallback then compares -1 values.
+            // position-based fallback then matches no item.
             this.positionPropertyPath = positionPropertyPath;
             // An empty max-size path leaves the maximum size at zero, which callers read as an
             // unlimited collection.

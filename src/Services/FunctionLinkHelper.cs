@@ -330,7 +330,7 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Services
                                     {
                                         string positionPropertyName = csca.PositionPropertyPath;
                                         int reference = GetCommandSourcePositionValue(element, positionPropertyName);
-                                        for (int i = 0; i < collection.Count; i++)
+                                        for (int i = 0; reference != -1 && i < collection.Count; i++)
                                         {
                                             object o = pi.GetValue(collection, new object[] { i });
                                             // The position fallback matches the first item with an

@@ -185,7 +185,7 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Services
                 else if (System.Text.RegularExpressions.Regex.IsMatch(s, "programName=", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 { targetString = s.Substring(s.IndexOf('=') + 1); }
 
-                else if (System.Text.RegularExpressions.Regex.IsMatch(s, "type="))
+                else if (System.Text.RegularExpressions.Regex.IsMatch(s, "type=", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 { typeString = s.Substring(s.IndexOf('=') + 1); }
 
                 else if (System.Text.RegularExpressions.Regex.IsMatch(s, "fileName=", System.Text.RegularExpressions.RegexOptions.IgnoreCase))

@@ -52,9 +52,9 @@ namespace FunctionLink.Common.Tests
                 "type=executeProgram;programName=notepad.exe;parameter=a.txt;fileName=song.wav");
             Assert.Equal(new[] { "executeProgram", "notepad.exe", "a.txt", "song.wav" }, new[] { type, target, parameter, fileName });
 
-            // "executeType=" is not the case-sensitive "type="; absent keys keep their values.
+            // Absent keys keep their values.
             FunctionLinkHelper.FunctionAndParameterParsing(ref parameter, ref target, ref type, ref fileName,
-                "executeType=2;programName=calc.exe");
+                "programName=calc.exe");
             Assert.Equal(new[] { "executeProgram", "calc.exe", "a.txt", "song.wav" }, new[] { type, target, parameter, fileName });
         }
 

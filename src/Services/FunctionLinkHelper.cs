@@ -300,7 +300,6 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Services
                     if (collection.Count > 0)
                     {
                         Type t = collection.GetType();
-                        PropertyInfo[] prop = t.GetProperties();
                         // The "Item" indexer is read through reflection because ICollection has no
                         // indexer. A type with more than one Item overload makes GetProperty throw
                         // before the try block.

@@ -230,12 +230,12 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Services
         {
             // Longer names that start with a shorter name sort after it, so the reversed order
             // replaces "AB" before "A". Without this, "A" would break every "AB".
-            List<string> sz = GetSortedGenericNames(genericNames);
+            List<string> sortedNames = GetSortedGenericNames(genericNames);
 
             StringBuilder sb = new StringBuilder();
             sb.Append(expression);
 
-            foreach (string n in sz)
+            foreach (string n in sortedNames)
             {
                 // Replacement is sequential, so a replacement value can itself be rewritten by a
                 // name handled later.
@@ -247,16 +247,16 @@ namespace Welbetor.IA.iPCS.Platform.View.Graphic.FunctionLink.Common.Services
 
         private static List<string> GetSortedGenericNames(Dictionary<string, string> genericNames)
         {
-            List<string> sz = new List<string>();
+            List<string> names = new List<string>();
             foreach (string n in genericNames.Keys)
             {
-                sz.Add(n);
+                names.Add(n);
             }
 
             // Sorting uses the current culture's ordering.
-            sz.Sort();
-            sz.Reverse();
-            return sz;
+            names.Sort();
+            names.Reverse();
+            return names;
         }
 
         /// <summary>
